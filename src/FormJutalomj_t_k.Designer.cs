@@ -1,0 +1,33 @@
+namespace EvdaVo
+{
+    partial class FormJutalomjáték
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // FormJutalomjáték
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.Name = "FormJutalomjáték";
+            this.ShowInTaskbar = false;
+            this.Load += new System.EventHandler(this.Form_Jutalomjáték_Load);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}
