@@ -1,0 +1,9 @@
+namespace EvdaVo
+{
+    /// <summary>
+    /// A sikerlista megjelenítésének módjai.
+    /// </summary>
+    public enum SikerlistaMegjelenítése
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvdaVo
+{
+    /// <summary>
+    /// A sikerlista értékelésének módjai.
+    /// </summary>
+    public enum SikerlistaÉrtékelésénekMódja
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace EvdaVo
+{
+    /// <summary>
+    /// A gratuláció megjelenési módjai.
+    /// </summary>
+    public enum enumGratulációTípusok
+    {
+        SzövegÉsGratulálóPanel
+    }
+}
