@@ -16,16 +16,6 @@ namespace EvdaVo
         static readonly string[] játékFeliratok = { "Összeadás", "Kivonás", "Szorzás", "Osztás", "Összeadás és kivonás", "Szorzás és osztás", "Vegyes" };
         static readonly string[] játékKépek = { "osszeadas", "kivonas", "szorzas", "osztas", "osszeadaskivonas", "szorzasosztas", "vegyes" };
         const string beállításokFelirat = "Beállítások";
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #region Windows Form Designer generated code
 

@@ -30,16 +30,6 @@ namespace EvdaVo
         /// A pálya rácsának egysége és a kocka rövidebb oldala képpontban.
         /// </summary>
         int egység, oldal;
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #region Windows Form Designer generated code
 
