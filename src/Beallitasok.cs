@@ -99,15 +99,11 @@ namespace EvdaVo
             set { my_GratulációTípusa = value; }
         }
         static bool my_JutalomjátékEngedélyezett = false;
-        /// <summary>
-        /// The getter always returns false whatever is stored, so reward games always report
-        /// disabled.
-        /// </summary>
         public static bool _JutalomjátékEngedélyezett
         {
             get 
             {
-                return false;
+                return my_JutalomjátékEngedélyezett;
             }
             set{
                 my_JutalomjátékEngedélyezett = value;

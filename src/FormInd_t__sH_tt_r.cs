@@ -44,10 +44,10 @@ namespace EvdaVo
             }
         }
 
-        private void FormIndítóÉsHáttér_Load(object sender, EventArgs e)
+        private void FormIndítóÉsHáttér_Shown(object sender, EventArgs e)
         {
-            // ShowDialog blocks during Load, so the black backdrop stays behind the child form for
-            // its whole lifetime. Close then removes the backdrop.
+            // Shown comes once the backdrop is displayed, so the black backdrop stays behind the
+            // child form for its whole lifetime. Close then removes the backdrop.
             indítandóform.ShowDialog();
             Close();
         }
@@ -85,7 +85,7 @@ namespace EvdaVo
             this.ShowInTaskbar = false;
             this.Text = "FormIndítóÉsHáttér";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.FormIndítóÉsHáttér_Load);
+            this.Shown += new System.EventHandler(this.FormIndítóÉsHáttér_Shown);
             this.ResumeLayout(false);
 
         }

@@ -65,10 +65,12 @@ namespace EvdaVo.Tests
                     {
                         UI.Vezérlő<RadioButton>(ablak, "radioButtonSzoros").Checked = true;
                         UI.Vezérlő<NumericUpDown>(ablak, "numericUpDownEredményMaximum").Value = 20;
+                        UI.Vezérlő<CheckBox>(ablak, "checkBoxJutalomjáték").Checked = true;
                         UI.Vezérlő<Button>(ablak, "buttonOk").PerformClick();
                     });
                     Assert.Equal(Beallitasok.MűveletMegjelenésiFormák.Szoros, Beallitasok.MűveletMegjelenése);
                     Assert.Equal(20, Beallitasok.EredményMaximum);
+                    Assert.True(Beallitasok._JutalomjátékEngedélyezett);
                     ClassSzámÉsMűvelet sm = new ClassSzámÉsMűvelet(enumDominóFélKijelzőTípus.művelet);
                     sm.Szám = "15";
                     sm.ÚjMűvelet();
@@ -86,6 +88,7 @@ namespace EvdaVo.Tests
                 {
                     Beallitasok.MűveletMegjelenése = Beallitasok.MűveletMegjelenésiFormák.Laza;
                     Beallitasok.EredményMaximum = 10;
+                    Beallitasok._JutalomjátékEngedélyezett = false;
                 }
             });
         }

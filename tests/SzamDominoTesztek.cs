@@ -140,28 +140,49 @@ namespace EvdaVo.Tests
         }
 
         [Fact]
-        public void HaMindenHelyMegteltVégeAJátéknak()
+        public void HaMindenHelyMegteltVégeAJátéknakÉsBeállításSzerintJönAJutalomválasztó()
         {
             UI.Futtat(() =>
             {
-                FormSzámDominó játék = Megnyit();
-                string eredmény = "";
-                UI.Közben(() =>
+                try
                 {
-                    foreach (Form_üzenet ü in UI.Nyitott<Form_üzenet>())
+                    foreach (bool jutalomjáték in new[] { false, true })
                     {
-                        eredmény += UI.Vezérlő<Label>(ü, "label1").Text;
-                        ü.Close();
+                        Beallitasok._JutalomjátékEngedélyezett = jutalomjáték;
+                        FormSzámDominó játék = Megnyit();
+                        string eredmény = "", eredményAVálasztóElőtt = null;
+                        bool játékNyitvaAVálasztóAlatt = false;
+                        UI.Közben(() =>
+                        {
+                            foreach (Form_üzenet ü in UI.Nyitott<Form_üzenet>())
+                            {
+                                eredmény += UI.Vezérlő<Label>(ü, "label1").Text;
+                                ü.Close();
+                            }
+                            foreach (FormJutalomjáték választó in UI.Nyitott<FormJutalomjáték>())
+                            {
+                                eredményAVálasztóElőtt = eredmény;
+                                játékNyitvaAVálasztóAlatt = !játék.IsDisposed;
+                                választó.Controls.OfType<Indítógomb>().First().PerformClick();
+                            }
+                        }, () =>
+                        {
+                            for (int i = 1; i < Helyek(játék).Count; i++)
+                            {
+                                Húz(Jó(játék, i), Belül(Helyek(játék)[i]));
+                            }
+                            Assert.True(UI.Vár(() => játék.IsDisposed));
+                        });
+                        Assert.Contains((10 * (Lerakottak(játék).Length - 1)) + " pont", eredmény);
+                        Assert.Equal(jutalomjáték, eredményAVálasztóElőtt != null);
+                        Assert.Equal(jutalomjáték, játékNyitvaAVálasztóAlatt);
+                        if (jutalomjáték) Assert.Contains(" pont", eredményAVálasztóElőtt);
                     }
-                }, () =>
+                }
+                finally
                 {
-                    for (int i = 1; i < Helyek(játék).Count; i++)
-                    {
-                        Húz(Jó(játék, i), Belül(Helyek(játék)[i]));
-                    }
-                    Assert.True(UI.Vár(() => játék.IsDisposed));
-                });
-                Assert.Contains((10 * (Lerakottak(játék).Length - 1)) + " pont", eredmény);
+                    Beallitasok._JutalomjátékEngedélyezett = false;
+                }
             });
         }
     }
