@@ -21,9 +21,9 @@ namespace EvdaVo
             // 
             // FormJutalomjáték
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.Name = "FormJutalomjáték";
             this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.Form_Jutalomjáték_Load);
             this.ResumeLayout(false);
         }

@@ -88,7 +88,9 @@ namespace EvdaVo.Tests
                 using (FormJutalomjáték jutalom = new FormJutalomjáték())
                 {
                     DateTime kezdet = DateTime.Now;
-                    jutalom.ShowDialog();
+                    Rectangle? hely = null;
+                    UI.Közben(() => { if (jutalom.Visible) hely = jutalom.Bounds; }, () => jutalom.ShowDialog());
+                    Assert.True(Screen.PrimaryScreen.WorkingArea.Contains(hely.Value), hely.ToString());
                     Assert.Equal(3, jutalom.Controls.OfType<Indítógomb>().Count());
                     Assert.InRange((DateTime.Now - kezdet).TotalSeconds, 14, 30);
                 }
