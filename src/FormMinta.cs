@@ -47,12 +47,12 @@ namespace EvdaVo
             
         }
         /// <summary>
-        /// This is idempotent. A title that already starts with the program name is left alone, so
-        /// calling it again after each resize never adds the prefix twice.
+        /// This is idempotent. A title that already starts with the translated program name is left
+        /// alone, so calling it again after each resize never adds the prefix twice.
         /// </summary>
         protected void CímBeállítás()
         {
-            if (!Text.StartsWith("Dratetec Számdominó"))
+            if (!Text.StartsWith(nyelvek.fordít("Dratetec Számdominó")))
             {
                 // An empty title becomes just the translated program name. Any other title is
                 // translated and appended after " - ".

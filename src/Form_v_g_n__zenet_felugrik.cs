@@ -33,6 +33,11 @@ namespace EvdaVo
             {
                 components.Dispose();
             }
+            // The PictureBox does not dispose its image, so the loaded picture file is released here.
+            if (disposing && pic_üzenetkép.Image != null)
+            {
+                pic_üzenetkép.Image.Dispose();
+            }
             base.Dispose(disposing);
         }
 

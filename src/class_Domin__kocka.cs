@@ -207,7 +207,23 @@ namespace EvdaVo
                 // the label handlers.
                 if (sender is classDominóFélKijelző) kattintásHelye = ((classDominóFélKijelző)sender);
                 egérgombLenyomásHelye = new Point(e.Location.X, e.Location.Y);
-                x1y1 = egérgombLenyomásHelye;
+                // x1y1 is the same point turned back into the ElsőSzóBalra layout, the inverse of
+                // the mapping in Átfordítás, so a piece grabbed in any orientation turns correctly.
+                switch (DominóHelyzet)
+                {
+                    case EnumDominóHelyzet.ElsőSzóFel:
+                        x1y1 = new Point(e.Location.Y, KisebbMéret - e.Location.X);
+                        break;
+                    case EnumDominóHelyzet.ElsőSzóJobbra:
+                        x1y1 = new Point(NagyobbMéret - e.Location.X, KisebbMéret - e.Location.Y);
+                        break;
+                    case EnumDominóHelyzet.ElsőSzóLe:
+                        x1y1 = new Point(NagyobbMéret - e.Location.Y, e.Location.X);
+                        break;
+                    default:
+                        x1y1 = egérgombLenyomásHelye;
+                        break;
+                }
 
             }
         }

@@ -94,15 +94,15 @@ namespace EvdaVo
             if (labelPont == null)
             {
                 labelPont = new Label();
+                // The display starts at "0" only when the label is created. A later resize keeps
+                // the shown count, so a running count-up goes on from where it was.
+                labelPont.Text = "0";
             }
             labelPont.AutoSize = false;
             labelPont.Location = new Point(0, 0);
             labelPont.Width = this.ClientSize.Width;
             labelPont.Height = picBoxPont.Top;
             labelPont.TextAlign = ContentAlignment.MiddleCenter;
-            // Every resize resets the display to "0", so a resize during a count-up restarts the
-            // visible count.
-            labelPont.Text = "0";
             this.Controls.Add(labelPont);
         }
 
@@ -111,12 +111,12 @@ namespace EvdaVo
             if (picBoxPont == null)
             {
                 picBoxPont = new PictureBox();
+                picBoxPont.Image = Image.FromFile(programpath.Képek + "pont.wmf");
             }
             picBoxPont.Width = this.ClientSize.Width;
             picBoxPont.Height = this.ClientSize.Height / 2;
             picBoxPont.Location = new Point(0, this.ClientSize.Height - picBoxPont.Height);
             picBoxPont.SizeMode = PictureBoxSizeMode.StretchImage;
-            picBoxPont.Image = Image.FromFile(programpath.Képek + "pont.wmf");
             this.Controls.Add(picBoxPont);
         }
 

@@ -40,14 +40,17 @@ namespace EvdaVo.Tests
         }
 
         /// <summary>
-        /// Az első felénél fogva a kockát a cél pontig húzza, és ott elengedi.
+        /// Az első felénél fogva (a fél bal felső sarka mellett) a kockát a cél pontig húzza, és ott
+        /// elengedi. A cél pont helye a kockában az elengedés előtt a visszatérési érték.
         /// </summary>
-        static void Húz(ClassDominóKocka kocka, Point cél)
+        static Point Húz(ClassDominóKocka kocka, Point cél)
         {
             Control fél = kocka.Controls.OfType<classDominóFélKijelző>().Single(f => f.Szöveg == kocka.Szópár.ElsőSzó);
             UI.Hív(fél, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             UI.Hív(fél, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, cél.X - kocka.Left - fél.Left, cél.Y - kocka.Top - fél.Top, 0));
+            Point megfogottPont = new Point(cél.X - kocka.Left, cél.Y - kocka.Top);
             UI.Hív(fél, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, cél.X - kocka.Left - fél.Left, cél.Y - kocka.Top - fél.Top, 0));
+            return megfogottPont;
         }
 
         static Point Belül(Rectangle hely) { return new Point(hely.Left + 10, hely.Top + 10); }
@@ -106,8 +109,15 @@ namespace EvdaVo.Tests
                     Assert.Equal(hely, kocka.Bounds);
                     Assert.Equal(EnumDominóHelyzet.ElsőSzóFel, kocka.DominóHelyzet);
                     Assert.Equal(10, Pontszám(játék));
-                    // A lerakott kocka elhúzva visszacsúszik a helyére.
-                    Húz(kocka, Belül(Helyek(játék)[1]));
+                    // A felszámolt pontszám átméretezés után is látszik.
+                    ClassPontszámKijelző kijelző = (ClassPontszámKijelző)UI.Privát(játék, "pontszámKijelző");
+                    Label pont = (Label)UI.Privát(kijelző, "labelPont");
+                    Assert.True(UI.Vár(() => pont.Text == "10"));
+                    kijelző.Width += 2;
+                    Assert.Equal("10", pont.Text);
+                    // A lerakott kocka elhúzva visszacsúszik a helyére. Az állóból fekvőbe forduló
+                    // kocka első felének bal felső sarka a bal alsó lesz, és a mutató alatt marad.
+                    Assert.Equal(new Point(5, hely.Width - 5), Húz(kocka, Belül(Helyek(játék)[1])));
                     Assert.True(UI.Vár(() => kocka.Bounds == hely));
                     Assert.Null(Lerakottak(játék)[1]);
                     Assert.Equal(10, Pontszám(játék));
