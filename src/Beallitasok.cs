@@ -61,11 +61,11 @@ namespace EvdaVo
             get { return mySzóKépDominóSegítségAKépreKattintva; }
             set { mySzóKépDominóSegítségAKépreKattintva = value; }
         }
-        static bool my_JutalomjátékokIkojaMegjelenítve;
+        static bool my_JutalomjátékokIkonjaMegjelenítve;
         public static bool _JutalomjátékokIkonjaMegjelenítve
         {
-            get { return my_JutalomjátékokIkojaMegjelenítve; }
-            set { my_JutalomjátékokIkojaMegjelenítve = value; }
+            get { return my_JutalomjátékokIkonjaMegjelenítve; }
+            set { my_JutalomjátékokIkonjaMegjelenítve = value; }
         }
         static bool my_BeszélőGratulációEngedélyezett;
         public static bool _BeszélőGratulációEngedélyezett

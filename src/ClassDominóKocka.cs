@@ -13,10 +13,10 @@ namespace EvdaVo
         /// </summary>
         classDominóFélKijelző ElsőSzó, MásodikSzó, kattintásHelye;
         /// <summary>
-        /// x1y1 is the grab point in the unrotated ElsőSzóBalra layout. Átfordítás maps it to each
-        /// of the other orientations.
+        /// alaphelyzetiLenyomásHelye is the grab point in the unrotated ElsőSzóBalra layout.
+        /// Átfordítás maps it to each of the other orientations.
         /// </summary>
-        Point egérgombLenyomásHelye, x1y1;
+        Point egérgombLenyomásHelye, alaphelyzetiLenyomásHelye;
         Point eredetiHely;
         EnumDominóHelyzet eredetiHelyzet;
 
@@ -28,16 +28,16 @@ namespace EvdaVo
         /// half is released.
         /// </summary>
         public delegate void egérFel(object sender, Point egérmutatóHelyeAzAblakban);
-        egérFel j;
+        egérFel myEgérfelesemény;
         public event egérFel egérfelesemény
         {
             add
             {
-                j += value;
+                myEgérfelesemény += value;
             }
             remove
             {
-                j -= value;
+                myEgérfelesemény -= value;
             }
         }
 
@@ -207,21 +207,22 @@ namespace EvdaVo
                 // the label handlers.
                 if (sender is classDominóFélKijelző) kattintásHelye = ((classDominóFélKijelző)sender);
                 egérgombLenyomásHelye = new Point(e.Location.X, e.Location.Y);
-                // x1y1 is the same point turned back into the ElsőSzóBalra layout, the inverse of
-                // the mapping in Átfordítás, so a piece grabbed in any orientation turns correctly.
+                // alaphelyzetiLenyomásHelye is the same point turned back into the ElsőSzóBalra
+                // layout, the inverse of the mapping in Átfordítás, so a piece grabbed in any
+                // orientation turns correctly.
                 switch (DominóHelyzet)
                 {
                     case EnumDominóHelyzet.ElsőSzóFel:
-                        x1y1 = new Point(e.Location.Y, KisebbMéret - e.Location.X);
+                        alaphelyzetiLenyomásHelye = new Point(e.Location.Y, KisebbMéret - e.Location.X);
                         break;
                     case EnumDominóHelyzet.ElsőSzóJobbra:
-                        x1y1 = new Point(NagyobbMéret - e.Location.X, KisebbMéret - e.Location.Y);
+                        alaphelyzetiLenyomásHelye = new Point(NagyobbMéret - e.Location.X, KisebbMéret - e.Location.Y);
                         break;
                     case EnumDominóHelyzet.ElsőSzóLe:
-                        x1y1 = new Point(NagyobbMéret - e.Location.Y, e.Location.X);
+                        alaphelyzetiLenyomásHelye = new Point(NagyobbMéret - e.Location.Y, e.Location.X);
                         break;
                     default:
-                        x1y1 = egérgombLenyomásHelye;
+                        alaphelyzetiLenyomásHelye = egérgombLenyomásHelye;
                         break;
                 }
 
@@ -260,19 +261,19 @@ namespace EvdaVo
             switch (ajánlottHelyzet)
             {
                 case EnumDominóHelyzet.ElsőSzóBalra:
-                    p = x1y1;
+                    p = alaphelyzetiLenyomásHelye;
                     break;
                 case EnumDominóHelyzet.ElsőSzóFel:
                     // The grab point is rotated with the piece so the same spot stays under the
                     // cursor. Example: a 100x50 piece grabbed at (30,10) gives (40,30) in
                     // ElsőSzóFel.
-                    p = new Point(KisebbMéret - x1y1.Y, x1y1.X);
+                    p = new Point(KisebbMéret - alaphelyzetiLenyomásHelye.Y, alaphelyzetiLenyomásHelye.X);
                     break;
                 case EnumDominóHelyzet.ElsőSzóJobbra:
-                    p = new Point(NagyobbMéret - x1y1.X, KisebbMéret - x1y1.Y);
+                    p = new Point(NagyobbMéret - alaphelyzetiLenyomásHelye.X, KisebbMéret - alaphelyzetiLenyomásHelye.Y);
                     break;
                 case EnumDominóHelyzet.ElsőSzóLe:
-                    p = new Point(x1y1.Y, NagyobbMéret - x1y1.X);
+                    p = new Point(alaphelyzetiLenyomásHelye.Y, NagyobbMéret - alaphelyzetiLenyomásHelye.X);
                     break;
             }
             // The cursor position in the window stays fixed, and the piece is moved so the rotated
@@ -310,12 +311,12 @@ namespace EvdaVo
 
         void labelMásodikSzó_MouseUp(object sender, MouseEventArgs e)
         {
-            j(this, hasznos.PointÖsszeadás(Location, e.Location, MásodikSzó.Location));
+            myEgérfelesemény(this, hasznos.PointÖsszeadás(Location, e.Location, MásodikSzó.Location));
         }
 
         void labelElsőSzó_MouseUp(object sender, MouseEventArgs e)
         {
-            j(this, hasznos.PointÖsszeadás(Location, e.Location, ElsőSzó.Location));
+            myEgérfelesemény(this, hasznos.PointÖsszeadás(Location, e.Location, ElsőSzó.Location));
         }
 
         void labelMásodikSzó_MouseMove(object sender, MouseEventArgs e)

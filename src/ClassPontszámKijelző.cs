@@ -11,16 +11,16 @@ namespace EvdaVo
     public class ClassPontszámKijelző: PictureBox
     {
         public delegate void Vége();
-        Vége h;
+        Vége myVégeEsemény;
         public event Vége VégeEsemény
         {
             add
             {
-                h += value;
+                myVégeEsemény += value;
             }
             remove
             {
-                h -= value;
+                myVégeEsemény -= value;
             }
         }
         private void ClassPontszámKijelző_VégeEsemény()
@@ -36,9 +36,9 @@ namespace EvdaVo
         public ClassPontszámKijelző()
         {
             this.Resize += new EventHandler(ClassPontszámKijelző_Resize);
-            // The empty handler is subscribed here so h is never null when the count-up finishes
-            // and calls h.Invoke().
-            h += new Vége(ClassPontszámKijelző_VégeEsemény);
+            // The empty handler is subscribed here so myVégeEsemény is never null when the
+            // count-up finishes and calls myVégeEsemény.Invoke().
+            myVégeEsemény += new Vége(ClassPontszámKijelző_VégeEsemény);
 
             TimerBeállítás();
         }
@@ -55,18 +55,18 @@ namespace EvdaVo
 
         private void timerLéptető_Tick(object sender, EventArgs e)
         {
-            int aktális;
+            int aktuális;
             // The label text is the running count, so it must always hold a plain integer.
-            aktális = Convert.ToInt32(labelPont.Text);
-            if (aktális < myPontszám)
+            aktuális = Convert.ToInt32(labelPont.Text);
+            if (aktuális < myPontszám)
             {
-                aktális += lépésköz;
-                labelPont.Text = aktális.ToString();
+                aktuális += lépésköz;
+                labelPont.Text = aktuális.ToString();
                 // The last step is shortened so the count lands exactly on the target. Example: 0
                 // to 150 gives step 7. After 147, the step becomes 3 and the count ends on 150.
-                if (aktális + lépésköz > myPontszám)
+                if (aktuális + lépésköz > myPontszám)
                 {
-                    lépésköz = myPontszám - aktális;
+                    lépésköz = myPontszám - aktuális;
                 }
             }
             else
@@ -75,7 +75,7 @@ namespace EvdaVo
                 // The font is resized only once counting stops, so the digits do not jump size on
                 // every tick.
                 labelPont.Font = hasznos.betűméretezés(labelPont);
-                h.Invoke();
+                myVégeEsemény.Invoke();
             }
 
         }

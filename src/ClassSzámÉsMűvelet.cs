@@ -119,8 +119,8 @@ namespace EvdaVo
 
             // The first factor is chosen from the divisors returned for the number, so the integer
             // division below leaves no remainder. For example, 12 with factor 3 gives "3∙4".
-            int[] osztóObj = hasznos.SzámOsztói(számom);
-            int elsőSzám = osztóObj[hasznos.RndInt(osztóObj.Length)];
+            int[] osztók = hasznos.SzámOsztói(számom);
+            int elsőSzám = osztók[hasznos.RndInt(osztók.Length)];
             int másodikSzám = számom / elsőSzám;
 
 

@@ -7,7 +7,7 @@ namespace EvdaVo
 {
     public class Form_üzenet : System.Windows.Forms.Form
     {
-        private Label label1;
+        private Label label_üzenet;
         private Button button_ok;
         private PictureBox pic_üzenetkép;
         /// <summary>
@@ -18,7 +18,7 @@ namespace EvdaVo
         /// The designer enables the timer at 4000 ms, so the message closes by itself after about
         /// four seconds unless OK is pressed first.
         /// </summary>
-        private Timer timer1;
+        private Timer timer_bezárás;
         string szöveg;
         string pth;
         megoldások_enum mykiirandó;
@@ -50,21 +50,21 @@ namespace EvdaVo
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.label1 = new System.Windows.Forms.Label();
+            this.label_üzenet = new System.Windows.Forms.Label();
             this.button_ok = new System.Windows.Forms.Button();
             this.pic_üzenetkép = new System.Windows.Forms.PictureBox();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timer_bezárás = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.pic_üzenetkép)).BeginInit();
             this.SuspendLayout();
             // 
-            // label1
+            // label_üzenet
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(38, 135);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(61, 23);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "label1";
+            this.label_üzenet.AutoSize = true;
+            this.label_üzenet.Location = new System.Drawing.Point(38, 135);
+            this.label_üzenet.Name = "label_üzenet";
+            this.label_üzenet.Size = new System.Drawing.Size(61, 23);
+            this.label_üzenet.TabIndex = 0;
+            this.label_üzenet.Text = "label1";
             // 
             // button_ok
             // 
@@ -86,11 +86,11 @@ namespace EvdaVo
             this.pic_üzenetkép.TabIndex = 2;
             this.pic_üzenetkép.TabStop = false;
             // 
-            // timer1
+            // timer_bezárás
             // 
-            this.timer1.Enabled = true;
-            this.timer1.Interval = 4000;
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timer_bezárás.Enabled = true;
+            this.timer_bezárás.Interval = 4000;
+            this.timer_bezárás.Tick += new System.EventHandler(this.timer_bezárás_Tick);
             // 
             // Form_üzenet
             // 
@@ -100,7 +100,7 @@ namespace EvdaVo
             this.ClientSize = new System.Drawing.Size(138, 203);
             this.Controls.Add(this.pic_üzenetkép);
             this.Controls.Add(this.button_ok);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.label_üzenet);
             this.Font = new System.Drawing.Font("Times New Roman", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.Margin = new System.Windows.Forms.Padding(6, 5, 6, 5);
             this.Name = "Form_üzenet";
@@ -247,16 +247,16 @@ namespace EvdaVo
             button_ok.Text = "Ok";
             AcceptButton = button_ok;
             button_ok.Top = ClientSize.Height - térköz - button_ok.Height;
-            label1.Text = szöveg;
-            label1.AutoSize = false;
+            label_üzenet.Text = szöveg;
+            label_üzenet.AutoSize = false;
             // The text band is 20% of the client height. The picture takes the rest above it.
-            label1.Height = (int)(ClientSize.Height * 0.2);
+            label_üzenet.Height = (int)(ClientSize.Height * 0.2);
 
-            label1.Top = button_ok.Top - térköz - label1.Height;
-            label1.TextAlign = ContentAlignment.TopCenter;
+            label_üzenet.Top = button_ok.Top - térköz - label_üzenet.Height;
+            label_üzenet.TextAlign = ContentAlignment.TopCenter;
             pic_üzenetkép.Top = térköz;
             pic_üzenetkép.Left = térköz;
-            pic_üzenetkép.Height = label1.Top - térköz - pic_üzenetkép.Top;
+            pic_üzenetkép.Height = label_üzenet.Top - térköz - pic_üzenetkép.Top;
             // The picture is kept square, and the form width is then derived from it plus the
             // window border width.
             pic_üzenetkép.Width = pic_üzenetkép.Height;
@@ -264,12 +264,12 @@ namespace EvdaVo
             pic_üzenetkép.SizeMode = PictureBoxSizeMode.StretchImage;
             this.Width = pic_üzenetkép.Right + térköz + (this.Width - ClientSize.Width);
 
-            label1.Width = pic_üzenetkép.Width;
+            label_üzenet.Width = pic_üzenetkép.Width;
 
             // The font is fitted only after the label's final width is set.
-            label1.Font = hasznos.betűméretezés(label1);
+            label_üzenet.Font = hasznos.betűméretezés(label_üzenet);
             button_ok.Left = ClientSize.Width / 2 - button_ok.Width / 2;
-            label1.Left = ClientSize.Width / 2 - label1.Width / 2;
+            label_üzenet.Left = ClientSize.Width / 2 - label_üzenet.Width / 2;
             CenterToParent();
         }
 
@@ -285,7 +285,7 @@ namespace EvdaVo
             Close();
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timer_bezárás_Tick(object sender, EventArgs e)
         {
             // A tick acts like pressing OK, so the auto-close and the button share one path.
             button_ok_Click(new object(), new EventArgs());

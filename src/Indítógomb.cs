@@ -10,16 +10,16 @@ namespace EvdaVo
     public class Indítógomb : Button
     {
         public delegate void kattint(string gombNév);
-        kattint k;
+        kattint myKatt;
         public event kattint katt
         {
             add
             {
-                k += value;
+                myKatt += value;
             }
             remove
             {
-                k -= value;
+                myKatt -= value;
             }
         }
 
@@ -34,7 +34,7 @@ namespace EvdaVo
 
         private void Indítógomb_Click(object sender, EventArgs e)
         {
-            if (k != null) k(Text);
+            if (myKatt != null) myKatt(Text);
         }
 
         /// <summary>

@@ -10,16 +10,16 @@ namespace EvdaVo
     public class VisszaszámlálóÓra : Label
     {
         public delegate void LeteltAzIdő();
-        LeteltAzIdő h;
+        LeteltAzIdő myLeteltAzIdőEsemény;
         public event LeteltAzIdő leteltAzIdőEsemény
         {
             add
             {
-                h += value;
+                myLeteltAzIdőEsemény += value;
             }
             remove
             {
-                h -= value;
+                myLeteltAzIdőEsemény -= value;
             }
         }
 
@@ -62,7 +62,7 @@ namespace EvdaVo
             if (myHátralévő <= 0)
             {
                 timerMásodperc.Enabled = false;
-                if (h != null) h();
+                if (myLeteltAzIdőEsemény != null) myLeteltAzIdőEsemény();
             }
         }
 

@@ -20,7 +20,7 @@ namespace EvdaVo.Tests
                     {
                         üzenet.ShowDialog();
                         string várt = válasz == megoldások_enum.jó ? "Kitűnő megoldás!\nGratulálok!" : "Ez sajnos nem jó!\nKérlek, próbáld meg újra!";
-                        Assert.Equal(várt, UI.Vezérlő<Label>(üzenet, "label1").Text);
+                        Assert.Equal(várt, UI.Vezérlő<Label>(üzenet, "label_üzenet").Text);
                         Assert.NotNull(UI.Vezérlő<PictureBox>(üzenet, "pic_üzenetkép").Image);
                     }
                 }

@@ -166,7 +166,7 @@ namespace EvdaVo.Tests
                         {
                             foreach (Form_üzenet ü in UI.Nyitott<Form_üzenet>())
                             {
-                                eredmény += UI.Vezérlő<Label>(ü, "label1").Text;
+                                eredmény += UI.Vezérlő<Label>(ü, "label_üzenet").Text;
                                 ü.Close();
                             }
                             foreach (FormJutalomjáték választó in UI.Nyitott<FormJutalomjáték>())
