@@ -205,8 +205,8 @@ namespace EvdaVo
                 BringToFront();
                 // Clicks from a half arrive already shifted into the piece's own coordinates by
                 // the label handlers.
-                if (sender is classDominóFélKijelző) kattintásHelye = ((classDominóFélKijelző)sender);
-                egérgombLenyomásHelye = new Point(e.Location.X, e.Location.Y);
+                if (sender is classDominóFélKijelző) kattintásHelye = (classDominóFélKijelző)sender;
+                egérgombLenyomásHelye = e.Location;
                 // alaphelyzetiLenyomásHelye is the same point turned back into the ElsőSzóBalra
                 // layout, the inverse of the mapping in Átfordítás, so a piece grabbed in any
                 // orientation turns correctly.

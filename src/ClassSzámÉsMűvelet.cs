@@ -192,9 +192,7 @@ namespace EvdaVo
             // Single-operation game types return above. Otherwise one of the listed operations is
             // picked with equal chance. If no case matches, the one-element array from the start
             // still holds the enum's default value, összeadás.
-            int lsz = classDominóStatic.Rnd.Next(lehetőségek.Length);
-
-            return lehetőségek[lsz];
+            return lehetőségek[classDominóStatic.Rnd.Next(lehetőségek.Length)];
         }
 
         /// <summary>

@@ -189,8 +189,8 @@ namespace EvdaVo
                 for (int i = 0; i < indító.Length; i++)
                 {// A koordinátákat normalizálva mentjük el. Kliens méretőhöz képest
                     PointF pont = new PointF();
-                    pont.X = (float)indító[i].Left / (float)ClientSize.Width;
-                    pont.Y = (float)indító[i].Top / (float)ClientSize.Height;
+                    pont.X = (float)indító[i].Left / ClientSize.Width;
+                    pont.Y = (float)indító[i].Top / ClientSize.Height;
                     sw.WriteLine(pont.X);
                     sw.WriteLine(pont.Y);
                 }

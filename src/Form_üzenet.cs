@@ -128,19 +128,14 @@ namespace EvdaVo
             if (kiirandó == megoldások_enum.jó)
             {
                 szöveg = nyelvek.fordít("Kitűnő megoldás!") + "\n" + nyelvek.fordít("Gratulálok!");
-                Random véletlen1;
-                véletlen1 = new Random();
                 // Next(9) yields 0 to 8, so the praise pictures must be g0 to g8.wmf. A missing
                 // file throws here, in the constructor.
-                pic_üzenetkép.Image = Image.FromFile(pth + "gratpanpic/g" + véletlen1.Next(9).ToString().Trim() + ".wmf");
+                pic_üzenetkép.Image = Image.FromFile(pth + "gratpanpic/g" + new Random().Next(9).ToString() + ".wmf");
             }
             else
             {
-                Random véletlen2;
-                véletlen2 = new Random();
-
                 // Next(4) yields 0 to 3, so the encouraging pictures must be v0 to v3.wmf.
-                pic_üzenetkép.Image = Image.FromFile(pth + "gratpanpic/v" + véletlen2.Next(4).ToString().Trim() + ".wmf");
+                pic_üzenetkép.Image = Image.FromFile(pth + "gratpanpic/v" + new Random().Next(4).ToString() + ".wmf");
                 szöveg = nyelvek.fordít("Ez sajnos nem jó!") + "\n" + nyelvek.fordít("Kérlek, próbáld meg újra!");
             }
         }
@@ -160,16 +155,11 @@ namespace EvdaVo
             if (kiirandó == megoldások_enum.jó)
             {
                 szöveg = eredmény + "\n" + nyelvek.fordít("Gratulálok!");
-                Random véletlen3;
-                véletlen3 = new Random();
-                pic_üzenetkép.Image = Image.FromFile(pth + "gratpanpic/g" + véletlen3.Next(9).ToString().Trim() + ".wmf");
+                pic_üzenetkép.Image = Image.FromFile(pth + "gratpanpic/g" + new Random().Next(9).ToString() + ".wmf");
             }
             else
             {
-                Random véletlen4;
-
-                véletlen4 = new Random();
-                pic_üzenetkép.Image = Image.FromFile(pth + "gratpanpic/v" + véletlen4.Next(4).ToString().Trim() + ".wmf");
+                pic_üzenetkép.Image = Image.FromFile(pth + "gratpanpic/v" + new Random().Next(4).ToString() + ".wmf");
                 szöveg = nyelvek.fordít("Ez sajnos nem jó!") + "\n" + nyelvek.fordít("Kérlek, próbáld meg újra!");
             }
         }
